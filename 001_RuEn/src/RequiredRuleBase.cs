@@ -1,0 +1,13 @@
+namespace RuEn
+{
+    /// <summary>
+    /// Groups the required rules so they share one base type.
+    /// </summary>
+    public abstract class RequiredRuleBase : RuleBase
+    {
+        protected RequiredRuleBase()
+        {
+
+        }
+    }
+}
