@@ -1,12 +1,11 @@
 using RuEn;
-using TestingRule;
 
 namespace RuEn_Test
 {
-    public class Test_BO : BaseBusinessObject<Test_BO>
+    public class Test_BO : CoreEngine
     {       
         
-        [RequiredRule]
+        [RequiredStringRule]
         public string Address { get; set; }
 
         /// <summary>
@@ -14,8 +13,8 @@ namespace RuEn_Test
         /// checks, or must look for that rule's own message.
         /// </summary>
         [LengthRule(20, 2, "Error: Length Rule Failed")]
-        [RequiredRule("Error: Required Rule Failed")]
-        [ComparerRule("test_comparer", "Error: Comparision Rule Failed", ComparerEnum.Equel)]
+        [RequiredStringRule("Error: Required Rule Failed")]
+        [ComparerStringRule("test_comparer", "Error: Comparision Rule Failed", ComparerEnum.Equel)]
         [RegExRule(@"\w+\@\w+\.com", "Error: RegEx Rule Failed")]
         public string Name { get; set; }
         
@@ -23,13 +22,13 @@ namespace RuEn_Test
         /// Name and Email share the comparison message, so its presence alone does not show which
         /// property failed.
         /// </summary>
-        [ComparerRule("test_comparer", "Error: Comparision Rule Failed", ComparerEnum.NotEquel)]
+        [ComparerStringRule("test_comparer", "Error: Comparision Rule Failed", ComparerEnum.NotEquel)]
         public string Email { get; set; }
         
-        [ComparerRule(10, "Error: Comparision Rule Failed", ComparerEnum.Greater)]
+        [ComparerIntRule(10, "Error: Comparision Rule Failed", ComparerIntEnum.GreaterThan)]
         public int Age1 { get; set; }
         
-        [ComparerRule(5, "Error: Comparision Rule Failed", ComparerEnum.Less)]
+        [ComparerIntRule(5, "Error: Comparision Rule Failed", ComparerIntEnum.LessThan)]
         public int Age2 { get; set; }   
 }
 
