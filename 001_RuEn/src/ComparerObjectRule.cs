@@ -131,13 +131,13 @@ namespace RuEn
                 infoObjects = typeValue.GetProperties();
                 foreach (System.Reflection.PropertyInfo nodeOfInfo in infoObjects)
                 {
-                    // A property is skipped only when both sides are null; if just one side is
-                    // null, the ToString call below throws.
+                    // A property is skipped only when both sides are null; Convert.ToString below
+                    // turns a null on one side into empty text.
                     if (typeValue.GetProperty(nodeOfInfo.Name).GetValue(value, null) != null || typeComparer.GetProperty(nodeOfInfo.Name).GetValue(Comparer, null) != null)
                     {
                         // Compares the ToString forms, so 1 and "1" would match, as would two
                         // objects whose ToString returns the same type name.
-                        if (typeValue.GetProperty(nodeOfInfo.Name).GetValue(value, null).ToString() != typeComparer.GetProperty(nodeOfInfo.Name).GetValue(Comparer, null).ToString())
+                        if (Convert.ToString(typeValue.GetProperty(nodeOfInfo.Name).GetValue(value, null)) != Convert.ToString(typeComparer.GetProperty(nodeOfInfo.Name).GetValue(Comparer, null)))
                         {
                             return false;
                         }
