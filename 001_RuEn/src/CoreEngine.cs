@@ -12,8 +12,7 @@ namespace RuEn
     public abstract class CoreEngine
     {
         /// <summary>
-        /// Collects failures across every Validate call; nothing here clears it, so calling
-        /// Validate again on the same engine adds the errors a second time.
+        /// Collects the failures of the latest Validate call; Validate clears it first.
         /// </summary>
         private BrokenRules _brokenRules = new BrokenRules();
         /// <summary>
@@ -198,6 +197,7 @@ namespace RuEn
         /// <param name="instance"></param>
         public virtual void Validate(Object instance)
         {
+            _brokenRules.Clear();
             ValidateRules(instance);
         }
 

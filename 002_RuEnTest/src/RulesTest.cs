@@ -43,6 +43,10 @@ namespace RuEn_Test
             rules_bo.Validate(rules_bo);
             Assert.IsFalse(rules_bo.isValid);
             CollectionAssert.AreEqual(new[] { "Error: Owner Required" }, rules_bo.BrokenRules);
+            // Validating again after the entity is corrected reports only the new result.
+            rules_bo.Owner = new object();
+            rules_bo.Validate(rules_bo);
+            Assert.IsTrue(rules_bo.isValid);
         }
 
         [Test]
